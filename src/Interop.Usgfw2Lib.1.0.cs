@@ -36,6 +36,16 @@ namespace Usgfw2Lib
     [ComVisible(false)]
     public delegate void IUsgControlChangeSink_ControlChangedEventHandler([In] int dispId, [In] int flags);
 
+    /// <summary>
+    /// The managed event side of IUsgControlChangeSink: a handler attached to ControlChanged is
+    /// called where the sink's ControlChanged would be.
+    /// </summary>
+    [ComVisible(false)]
+    public interface IUsgControlChangeSink_Event
+    {
+        event IUsgControlChangeSink_ControlChangedEventHandler ControlChanged;
+    }
+
     [Guid("AFA64E76-249A-4606-8EEF-E4FD802AE9EF"), ComImport, TypeLibType((short) 0x1080)]
     public interface IUsgCtrlChangeCommon
     {
@@ -56,6 +66,12 @@ namespace Usgfw2Lib
 
     [ComVisible(false)]
     public delegate void IUsgCtrlChangeCommon_OnControlChangedEventHandler([In] ref Guid riidCtrl, [In] uint ScanMode, [In] int streamId, [In, MarshalAs(UnmanagedType.Interface)] UsgControl pControlObj, [In] int dispId, [In] int flags);
+
+    [ComVisible(false)]
+    public interface IUsgCtrlChangeCommon_Event
+    {
+        event IUsgCtrlChangeCommon_OnControlChangedEventHandler OnControlChanged;
+    }
 
     [Guid("3D9B6FC0-2AB7-4CFE-8B04-32D939F80DFE"), ComImport, TypeLibType((short) 0x1080)]
     public interface IUsgDataSourceRF

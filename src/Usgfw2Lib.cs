@@ -609,4 +609,137 @@ namespace Usgfw2Lib {
             set;
         }
     }
+    
+    /// <summary>
+    /// The mixer of a data stream. No member of it is called through this library.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("B6DF529C-1051-468C-AFDF-5A46CAD8D23B")]
+    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    public interface IUsgMixerControl {
+    }
+    
+    /// <summary>
+    /// A scan mode object, one for each scan mode of a data view. No member of it is called
+    /// through this library.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("9C73D1E3-B9CF-4054-ACB2-82D6F56A2D86")]
+    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    public interface IUsgScanMode {
+    }
+    
+    /// <summary>
+    /// Read-only collection of the values a control accepts: Count items, read by index from zero.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("EA666EB3-D6A7-4AD3-A35C-FA252B919456")]
+    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    public interface IUsgValues {
+        
+        [System.Runtime.InteropServices.DispId(1)]
+        int Count {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispId(1)]
+            get;
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(0)]
+        int Item([System.Runtime.InteropServices.In()] int index);
+    }
+    
+    /// <summary>
+    /// A focal zone: its focus point and the depths where the zone begins and ends.
+    /// </summary>
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Pack=4)]
+    public struct tagFocalZone {
+        
+        public int focusPoint;
+        
+        public int startDepth;
+        
+        public int endDepth;
+    }
+    
+    /// <summary>
+    /// What a usage limit does when its countdown runs out.
+    /// </summary>
+    public enum tagLimiterAction {
+        
+        LIMITER_ACTION_NONE = 0,
+        
+        LIMITER_ACTION_WARN = 1,
+        
+        LIMITER_ACTION_STOP = 2,
+    }
+    
+    /// <summary>
+    /// What the countdown of a usage limit counts.
+    /// </summary>
+    public enum tagLimiterCounterType {
+        
+        LIMITER_COUNTER_HOURS = 0,
+        
+        LIMITER_COUNTER_DAYS = 1,
+    }
+    
+    /// <summary>
+    /// The kind of usage limit set on a device.
+    /// </summary>
+    public enum tagLimiterType {
+        
+        LIMITER_TYPE_NONE = 0,
+        
+        LIMITER_TYPE_USAGE_TIME = 1,
+        
+        LIMITER_TYPE_EXPIRY_DATE = 2,
+    }
+    
+    /// <summary>
+    /// The Windows palette entry: one byte each for red, green, blue and flags.
+    /// </summary>
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Pack=1)]
+    public struct tagPALETTEENTRY {
+        
+        public byte peRed;
+        
+        public byte peGreen;
+        
+        public byte peBlue;
+        
+        public byte peFlags;
+    }
+    
+    /// <summary>
+    /// The state of a data stream's scanning.
+    /// </summary>
+    public enum tagScanState {
+        
+        SCAN_STATE_STOP = 0,
+        
+        SCAN_STATE_RUN = 1,
+    }
+    
+    /// <summary>
+    /// A range of values from minimum to maximum, both included, in steps of step.
+    /// </summary>
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Pack=4)]
+    public struct tagValueStepping {
+        
+        public int minimum;
+        
+        public int maximum;
+        
+        public int step;
+    }
+    
+    /// <summary>
+    /// The control object that IUsgDataView.GetControlObj hands out; the caller casts it to the
+    /// control interface it asked for. ControlChanged reports the DispId of what changed.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("9CE031BA-E44B-41AF-BAC5-11F3A4FD0F5A")]
+    public interface UsgControl : IUsgControlChangeSink_Event {
+    }
 }

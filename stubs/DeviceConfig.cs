@@ -1,0 +1,50 @@
+// Stand-in for the scanner's COM server and hardware: the device's configuration, in one place.
+// The real server reads these from the probe and beamformer plugged in; the numbers here are the
+// stand-in's own.
+namespace Usgfw2Lib.Stubs
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+
+    public static class DeviceConfig
+    {
+        /// <summary>
+        /// The scan modes a data view serves: 0 B mode, 1 M mode, 2 PW Doppler, 3 colour Doppler.
+        /// </summary>
+        public static readonly uint[] ScanModes = { 0, 1, 2, 3 };
+
+        /// <summary>
+        /// The values each Current/Values control accepts, by the GUID of its interface. Current
+        /// starts at the first of them.
+        /// </summary>
+        public static readonly Dictionary<Guid, int[]> Values = new Dictionary<Guid, int[]>
+        {
+            [typeof(IUsgGain).GUID] = Steps(0, 100, 5),
+            [typeof(IUsgDepth).GUID] = Steps(20, 200, 10),
+            [typeof(IUsgDynamicRange).GUID] = Steps(30, 90, 6),
+            [typeof(IUsgFrameAvg).GUID] = Steps(0, 7, 1),
+            [typeof(IUsgFrameRejection).GUID] = Steps(0, 3, 1),
+            [typeof(IUsgImageEnhancement).GUID] = Steps(0, 4, 1),
+            [typeof(IUsgCompoundFrames).GUID] = new[] { 1, 3, 5, 7 },
+            [typeof(IUsgDataSourceRF).GUID] = Steps(0, 2, 1),
+            [typeof(IUsgDopplerBaseLine).GUID] = Steps(-4, 4, 1),
+            [typeof(IUsgDopplerColorPriority).GUID] = Steps(0, 255, 15),
+            [typeof(IUsgDopplerColorThreshold).GUID] = Steps(0, 255, 15),
+            [typeof(IUsgDopplerColorTransparency).GUID] = Steps(0, 100, 10),
+            [typeof(IUsgDopplerCorrectionAngle).GUID] = Steps(-80, 80, 5),
+            [typeof(IUsgDopplerPRF).GUID] = new[] { 500, 1000, 1500, 2000, 3000, 4000, 6000, 8000 },
+            [typeof(IUsgDopplerPacketSize).GUID] = new[] { 8, 10, 12, 16 },
+            [typeof(IUsgDopplerSignalScale).GUID] = Steps(0, 3, 1),
+            [typeof(IUsgDopplerSignalSmooth).GUID] = Steps(0, 4, 1),
+            [typeof(IUsgDopplerSpectralAvg).GUID] = Steps(0, 4, 1),
+            [typeof(IUsgDopplerSteerAngle).GUID] = Steps(-20, 20, 10),
+            [typeof(IUsgDopplerWallFilter).GUID] = new[] { 25, 50, 100, 200, 400 },
+        };
+
+        private static int[] Steps(int minimum, int maximum, int step)
+        {
+            return Enumerable.Range(0, (maximum - minimum) / step + 1).Select(i => minimum + i * step).ToArray();
+        }
+    }
+}

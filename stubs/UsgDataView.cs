@@ -1,0 +1,45 @@
+// Stand-in for the scanner's COM server: a data view. It serves one scan mode object per scan mode
+// and one control object per control interface, scan mode and stream.
+namespace Usgfw2Lib.Stubs
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+
+    public sealed class UsgDataView : IUsgDataView
+    {
+        private readonly Dictionary<uint, UsgScanMode> scanModes = DeviceConfig.ScanModes.ToDictionary(mode => mode, mode => new UsgScanMode());
+        private readonly Dictionary<(Guid, uint, uint), UsgControl> controls = new Dictionary<(Guid, uint, uint), UsgControl>();
+
+        public void GetScanModeObj(uint ScanMode, out IUsgScanMode pUsgScanMode) => pUsgScanMode = ScanModeObj(ScanMode);
+
+        public void GetControlObj(ref Guid riidCtrl, uint ScanMode, uint streamId, out UsgControl ppObj)
+        {
+            ScanModeObj(ScanMode);
+            if (!controls.TryGetValue((riidCtrl, ScanMode, streamId), out ppObj))
+            {
+                controls.Add((riidCtrl, ScanMode, streamId), ppObj = CreateControl(riidCtrl));
+            }
+        }
+
+        public IUsgFileStorage CreateUsgfwFile(string FileName, int createFlags) => throw new NotImplementedException();
+
+        private UsgScanMode ScanModeObj(uint scanMode)
+        {
+            return scanModes.TryGetValue(scanMode, out UsgScanMode obj) ? obj : throw new ArgumentException("Unknown scan mode " + scanMode);
+        }
+
+        private static UsgControlBase CreateControl(Guid riid)
+        {
+            if (DeviceConfig.Values.TryGetValue(riid, out int[] values))
+            {
+                return new ValueControl(values);
+            }
+            throw new ArgumentException("The stand-in serves no control " + riid);
+        }
+    }
+
+    public sealed class UsgScanMode : IUsgScanMode
+    {
+    }
+}
