@@ -42,6 +42,37 @@ namespace Usgfw2Lib.Stubs
             [typeof(IUsgDopplerWallFilter).GUID] = new[] { 25, 50, 100, 200, 400 },
         };
 
+        /// <summary>
+        /// Scan lines and depths (in steps of the device's depth sampling) of the Doppler window,
+        /// the frame ROI and the sample volume, with the widths (lines) and volumes (depths) they
+        /// may span.
+        /// </summary>
+        public static readonly tagValueStepping Lines = Stepping(0, 127, 1), Widths = Stepping(1, 64, 1),
+            Depths = Stepping(0, 400, 4), Volumes = Stepping(4, 80, 4);
+
+        /// <summary>
+        /// The focus table: by focus mode, its focus sets, each a list of focal zones.
+        /// </summary>
+        public static readonly Dictionary<int, tagFocalZone[][]> Focus = new Dictionary<int, tagFocalZone[][]>
+        {
+            [0] = new[] { new[] { Zone(40, 20, 60) }, new[] { Zone(100, 70, 130) }, new[] { Zone(200, 150, 250) } },
+            [1] = new[]
+            {
+                new[] { Zone(40, 20, 60), Zone(100, 60, 140) },
+                new[] { Zone(40, 20, 60), Zone(100, 60, 140), Zone(200, 140, 260) },
+            },
+        };
+
+        private static tagValueStepping Stepping(int minimum, int maximum, int step)
+        {
+            return new tagValueStepping { minimum = minimum, maximum = maximum, step = step };
+        }
+
+        private static tagFocalZone Zone(int focusPoint, int startDepth, int endDepth)
+        {
+            return new tagFocalZone { focusPoint = focusPoint, startDepth = startDepth, endDepth = endDepth };
+        }
+
         private static int[] Steps(int minimum, int maximum, int step)
         {
             return Enumerable.Range(0, (maximum - minimum) / step + 1).Select(i => minimum + i * step).ToArray();

@@ -35,6 +35,22 @@ namespace Usgfw2Lib.Stubs
             {
                 return new ValueControl(values);
             }
+            if (riid == typeof(IUsgDopplerWindow).GUID || riid == typeof(IUsgFrameROI).GUID)
+            {
+                return new WindowControl();
+            }
+            if (riid == typeof(IUsgDopplerSampleVolume).GUID)
+            {
+                return new SampleVolumeControl();
+            }
+            if (riid == typeof(IUsgFocus).GUID)
+            {
+                return new FocusControl();
+            }
+            if (riid == typeof(IUsgDopplerColorMap).GUID)
+            {
+                return new ColorMapControl();
+            }
             throw new ArgumentException("The stand-in serves no control " + riid);
         }
     }
