@@ -1,5 +1,6 @@
 // Stand-in for the scanner's COM server: a data view. It serves one scan mode object per scan mode
-// and one control object per control interface, scan mode and stream.
+// and one control object per control interface, scan mode and stream, creates file storages and
+// hands out data streams.
 namespace Usgfw2Lib.Stubs
 {
     using System;
@@ -10,6 +11,7 @@ namespace Usgfw2Lib.Stubs
     {
         private readonly Dictionary<uint, UsgScanMode> scanModes = DeviceConfig.ScanModes.ToDictionary(mode => mode, mode => new UsgScanMode());
         private readonly Dictionary<(Guid, uint, uint), UsgControl> controls = new Dictionary<(Guid, uint, uint), UsgControl>();
+        private readonly Dictionary<(uint, uint), UsgDataStream> streams = new Dictionary<(uint, uint), UsgDataStream>();
 
         public void GetScanModeObj(uint ScanMode, out IUsgScanMode pUsgScanMode) => pUsgScanMode = ScanModeObj(ScanMode);
 
@@ -22,7 +24,21 @@ namespace Usgfw2Lib.Stubs
             }
         }
 
-        public IUsgFileStorage CreateUsgfwFile(string FileName, int createFlags) => throw new NotImplementedException();
+        public IUsgFileStorage CreateUsgfwFile(string FileName, int createFlags) => new UsgFileStorage(FileName, createFlags);
+
+        /// <summary>
+        /// The data stream for a scan mode and stream id; in the device it comes from the video
+        /// pipeline.
+        /// </summary>
+        public IUsgDataStream GetDataStream(uint scanMode, uint streamId)
+        {
+            ScanModeObj(scanMode);
+            if (!streams.TryGetValue((scanMode, streamId), out UsgDataStream stream))
+            {
+                streams.Add((scanMode, streamId), stream = new UsgDataStream(this, scanMode, streamId));
+            }
+            return stream;
+        }
 
         private UsgScanMode ScanModeObj(uint scanMode)
         {
