@@ -63,6 +63,25 @@ namespace Usgfw2Lib.Stubs
             },
         };
 
+        /// <summary>
+        /// The probe's capabilities, answered by ScanModeCaps, by parameter and scan mode:
+        /// parameter 1 is the number of scan lines, 2 the deepest depth in millimetres.
+        /// </summary>
+        public static readonly Dictionary<(int Parameter, uint ScanMode), int> Capabilities = new Dictionary<(int, uint), int>
+        {
+            [(1, 0)] = 128, [(1, 1)] = 1, [(1, 2)] = 1, [(1, 3)] = 64,
+            [(2, 0)] = 200, [(2, 1)] = 200, [(2, 2)] = 160, [(2, 3)] = 160,
+        };
+
+        /// <summary>
+        /// The probe's usage limit: it stops the probe when its hours of use have run out.
+        /// </summary>
+        public const tagLimiterType LimiterType = tagLimiterType.LIMITER_TYPE_USAGE_TIME;
+        public const tagLimiterAction LimiterAction = tagLimiterAction.LIMITER_ACTION_STOP;
+        public const long LimiterCountdown = 250;
+        public const tagLimiterCounterType LimiterCounterType = tagLimiterCounterType.LIMITER_COUNTER_HOURS;
+        public const int LimiterState = 1;
+
         private static tagValueStepping Stepping(int minimum, int maximum, int step)
         {
             return new tagValueStepping { minimum = minimum, maximum = maximum, step = step };

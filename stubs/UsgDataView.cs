@@ -1,17 +1,27 @@
 // Stand-in for the scanner's COM server: a data view. It serves one scan mode object per scan mode
 // and one control object per control interface, scan mode and stream, creates file storages and
-// hands out data streams.
+// hands out data streams. When any of its controls changes it raises OnControlChanged and calls the
+// IUsgCtrlChangeCommon sinks advised on its connection point.
 namespace Usgfw2Lib.Stubs
 {
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Runtime.InteropServices.ComTypes;
 
-    public sealed class UsgDataView : IUsgDataView
+    public sealed class UsgDataView : IUsgDataView, IUsgCtrlChangeCommon_Event, IConnectionPointContainer
     {
         private readonly Dictionary<uint, UsgScanMode> scanModes = DeviceConfig.ScanModes.ToDictionary(mode => mode, mode => new UsgScanMode());
         private readonly Dictionary<(Guid, uint, uint), UsgControl> controls = new Dictionary<(Guid, uint, uint), UsgControl>();
         private readonly Dictionary<(uint, uint), UsgDataStream> streams = new Dictionary<(uint, uint), UsgDataStream>();
+        private readonly ConnectionPoint<IUsgCtrlChangeCommon> sinks;
+
+        public UsgDataView()
+        {
+            sinks = new ConnectionPoint<IUsgCtrlChangeCommon>(this);
+        }
+
+        public event IUsgCtrlChangeCommon_OnControlChangedEventHandler OnControlChanged;
 
         public void GetScanModeObj(uint ScanMode, out IUsgScanMode pUsgScanMode) => pUsgScanMode = ScanModeObj(ScanMode);
 
@@ -20,7 +30,10 @@ namespace Usgfw2Lib.Stubs
             ScanModeObj(ScanMode);
             if (!controls.TryGetValue((riidCtrl, ScanMode, streamId), out ppObj))
             {
-                controls.Add((riidCtrl, ScanMode, streamId), ppObj = CreateControl(riidCtrl));
+                Guid riid = riidCtrl;
+                UsgControlBase control = CreateControl(riid);
+                control.ControlChanged += (dispId, flags) => RaiseControlChanged(riid, ScanMode, streamId, control, dispId, flags);
+                controls.Add((riid, ScanMode, streamId), ppObj = control);
             }
         }
 
@@ -38,6 +51,23 @@ namespace Usgfw2Lib.Stubs
                 streams.Add((scanMode, streamId), stream = new UsgDataStream(this, scanMode, streamId));
             }
             return stream;
+        }
+
+        /// <summary>
+        /// Not implemented (E_NOTIMPL): FindConnectionPoint finds the one connection point.
+        /// </summary>
+        public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) => throw new NotImplementedException();
+
+        public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP) => ppCP = sinks.Find(riid);
+
+        private void RaiseControlChanged(Guid riid, uint scanMode, uint streamId, UsgControl control, int dispId, int flags)
+        {
+            OnControlChanged?.Invoke(ref riid, scanMode, (int) streamId, control, dispId, flags);
+            foreach (IUsgCtrlChangeCommon sink in sinks.Sinks)
+            {
+                sink.OnControlChanged(ref riid, scanMode, (int) streamId, control, dispId, flags);
+                sink.OnControlChangedBSTR(riid.ToString("B").ToUpperInvariant(), (int) scanMode, (int) streamId, control, dispId, flags);
+            }
         }
 
         private UsgScanMode ScanModeObj(uint scanMode)
