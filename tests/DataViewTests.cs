@@ -2,7 +2,6 @@ namespace Usgfw2Lib.Tests
 {
     using System;
     using System.IO;
-    using System.Linq;
     using Usgfw2Lib.Stubs;
     using static ScanParameterTests;
 
