@@ -9,7 +9,7 @@ namespace Usgfw2Lib
     /// Guid must match the registered type library exactly, or the runtime cannot obtain this
     /// interface from the COM object.
     /// </summary>
-    [TypeLibType((short) 0x1080), ComImport, Guid("2CB1500C-8196-47FF-BECF-61947E0192C5")]
+    [TypeLibType(0x1080), ComImport, Guid("2CB1500C-8196-47FF-BECF-61947E0192C5")]
     public interface IUsgCompoundFrames
     {
         /// <summary>
@@ -22,7 +22,7 @@ namespace Usgfw2Lib
         IUsgValues Values { [DispId(2), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [Guid("9E38438A-733B-4784-8C68-60241ED49859"), TypeLibType((short) 0x1080), ComImport]
+    [Guid("9E38438A-733B-4784-8C68-60241ED49859"), TypeLibType(0x1080), ComImport]
     public interface IUsgControlChangeSink
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
@@ -46,7 +46,7 @@ namespace Usgfw2Lib
         event IUsgControlChangeSink_ControlChangedEventHandler ControlChanged;
     }
 
-    [Guid("AFA64E76-249A-4606-8EEF-E4FD802AE9EF"), ComImport, TypeLibType((short) 0x1080)]
+    [Guid("AFA64E76-249A-4606-8EEF-E4FD802AE9EF"), ComImport, TypeLibType(0x1080)]
     public interface IUsgCtrlChangeCommon
     {
         /// <summary>
@@ -73,7 +73,7 @@ namespace Usgfw2Lib
         event IUsgCtrlChangeCommon_OnControlChangedEventHandler OnControlChanged;
     }
 
-    [Guid("3D9B6FC0-2AB7-4CFE-8B04-32D939F80DFE"), ComImport, TypeLibType((short) 0x1080)]
+    [Guid("3D9B6FC0-2AB7-4CFE-8B04-32D939F80DFE"), ComImport, TypeLibType(0x1080)]
     public interface IUsgDataSourceRF
     {
         [DispId(1)]
@@ -82,7 +82,7 @@ namespace Usgfw2Lib
         IUsgValues Values { [DispId(2), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [Guid("EDF488C3-5BE4-4D32-B96F-D9BDDFC77C43"), ComImport, TypeLibType((short) 0x1080)]
+    [Guid("EDF488C3-5BE4-4D32-B96F-D9BDDFC77C43"), ComImport, TypeLibType(0x1080)]
     public interface IUsgDataStream
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
@@ -101,7 +101,7 @@ namespace Usgfw2Lib
         tagScanState ScanState { [DispId(5), MethodImpl(MethodImplOptions.InternalCall)] get; [DispId(5), MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [Guid("BFEF8670-DBC1-4B47-BC01-BBBCA174DD31"), TypeLibType((short) 0x1080), ComImport]
+    [Guid("BFEF8670-DBC1-4B47-BC01-BBBCA174DD31"), TypeLibType(0x1080), ComImport]
     public interface IUsgDataView
     {
         /// <summary>
@@ -119,7 +119,7 @@ namespace Usgfw2Lib
         IUsgFileStorage CreateUsgfwFile([In, MarshalAs(UnmanagedType.BStr)] string FileName, [In] int createFlags);
     }
 
-    [Guid("812D829E-9D55-406A-B89D-31A410839F87"), ComImport, TypeLibType((short) 0x1080)]
+    [Guid("812D829E-9D55-406A-B89D-31A410839F87"), ComImport, TypeLibType(0x1080)]
     public interface IUsgDepth
     {
         /// <summary>
@@ -132,7 +132,7 @@ namespace Usgfw2Lib
         IUsgValues Values { [DispId(2), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [ComImport, TypeLibType((short) 0x1080), Guid("360D17D2-A12A-4BD0-8051-DA3CCBFBB9B7")]
+    [ComImport, TypeLibType(0x1080), Guid("360D17D2-A12A-4BD0-8051-DA3CCBFBB9B7")]
     public interface IUsgDeviceCapabilities
     {
         /// <summary>
@@ -143,7 +143,7 @@ namespace Usgfw2Lib
         int ScanModeCaps([In] int Parameter, [In] uint ScanMode, out int Capability);
     }
 
-    [ComImport, Guid("9717780E-AAAF-4FD2-835A-80910E1E803E"), TypeLibType((short) 0x1080)]
+    [ComImport, Guid("9717780E-AAAF-4FD2-835A-80910E1E803E"), TypeLibType(0x1080)]
     public interface IUsgDeviceChangeSink
     {
         /// <summary>
@@ -164,7 +164,7 @@ namespace Usgfw2Lib
         void OnBeamformerStateChanged([In, MarshalAs(UnmanagedType.IUnknown)] object pUsgBeamformer, [In, Out] ref uint reserved);
     }
 
-    [Guid("7BFC9DF8-0589-4438-B238-FAA5CF4224C7"), ComImport, TypeLibType((short) 0x1080)]
+    [Guid("7BFC9DF8-0589-4438-B238-FAA5CF4224C7"), ComImport, TypeLibType(0x1080)]
     public interface IUsgDeviceLimiter
     {
         [DispId(1)]
@@ -187,7 +187,7 @@ namespace Usgfw2Lib
         void ResetCounter();
     }
 
-    [Guid("F78B3D8F-F0D9-4129-A0C1-B9977577BEA2"), ComImport, TypeLibType((short) 0x1080)]
+    [Guid("F78B3D8F-F0D9-4129-A0C1-B9977577BEA2"), ComImport, TypeLibType(0x1080)]
     public interface IUsgDopplerBaseLine
     {
         [DispId(1)]
@@ -196,7 +196,7 @@ namespace Usgfw2Lib
         IUsgValues Values { [DispId(2), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [Guid("39B7413A-07E4-492D-8A38-5A5E788E30D1"), ComImport, TypeLibType((short) 0x1080)]
+    [Guid("39B7413A-07E4-492D-8A38-5A5E788E30D1"), ComImport, TypeLibType(0x1080)]
     public interface IUsgDopplerColorMap
     {
         /// <summary>
@@ -213,7 +213,7 @@ namespace Usgfw2Lib
         void GetPaletteEntries([In] int startIndex, [In] int entries, out tagPALETTEENTRY pPalEntries);
     }
 
-    [TypeLibType((short) 0x1080), Guid("5134078D-9B3D-4DB4-B7F6-BAF5C60180E0"), ComImport]
+    [TypeLibType(0x1080), Guid("5134078D-9B3D-4DB4-B7F6-BAF5C60180E0"), ComImport]
     public interface IUsgDopplerColorPriority
     {
         [DispId(1)]
@@ -225,7 +225,7 @@ namespace Usgfw2Lib
         int PriorityMode { [DispId(3), MethodImpl(MethodImplOptions.InternalCall)] get; [DispId(3), MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [TypeLibType((short) 0x1080), Guid("CD490C38-98B9-487A-9B91-653C806FFD21"), ComImport]
+    [TypeLibType(0x1080), Guid("CD490C38-98B9-487A-9B91-653C806FFD21"), ComImport]
     public interface IUsgDopplerColorThreshold
     {
         [DispId(1)]
@@ -234,7 +234,7 @@ namespace Usgfw2Lib
         IUsgValues Values { [DispId(2), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [Guid("B27183A9-33AF-40AC-A132-11F034DE7817"), TypeLibType((short) 0x1080), ComImport]
+    [Guid("B27183A9-33AF-40AC-A132-11F034DE7817"), TypeLibType(0x1080), ComImport]
     public interface IUsgDopplerColorTransparency
     {
         [DispId(1)]
@@ -245,7 +245,7 @@ namespace Usgfw2Lib
         int TransparencyMode { [DispId(3), MethodImpl(MethodImplOptions.InternalCall)] get; [DispId(3), MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [Guid("2BFE46DC-DD1A-42C8-8BDB-D034D5FA04DB"), TypeLibType((short) 0x1080), ComImport]
+    [Guid("2BFE46DC-DD1A-42C8-8BDB-D034D5FA04DB"), TypeLibType(0x1080), ComImport]
     public interface IUsgDopplerCorrectionAngle
     {
         [DispId(1)]
@@ -254,7 +254,7 @@ namespace Usgfw2Lib
         IUsgValues Values { [DispId(2), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [ComImport, TypeLibType((short) 0x1080), Guid("D37B8F18-417C-406B-8E5D-BAEC11623428")]
+    [ComImport, TypeLibType(0x1080), Guid("D37B8F18-417C-406B-8E5D-BAEC11623428")]
     public interface IUsgDopplerPRF
     {
         [DispId(1)]
@@ -277,7 +277,7 @@ namespace Usgfw2Lib
         int get_VisibleMax([In] int units);
     }
 
-    [ComImport, Guid("C500DFDD-ACA3-4594-A0EE-75C089B3980C"), TypeLibType((short) 0x1080)]
+    [ComImport, Guid("C500DFDD-ACA3-4594-A0EE-75C089B3980C"), TypeLibType(0x1080)]
     public interface IUsgDopplerPacketSize
     {
         [DispId(1)]

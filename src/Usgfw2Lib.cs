@@ -7,7 +7,7 @@ namespace Usgfw2Lib {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("F81C0C94-B620-46EA-B6C3-5D10E4D7F06C")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgDopplerSampleVolume {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -55,7 +55,7 @@ namespace Usgfw2Lib {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("507BA161-F30F-4B86-9DB2-107B89841A0B")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgDopplerSignalScale {
         
         /// <summary>
@@ -84,7 +84,7 @@ namespace Usgfw2Lib {
     
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("4D2095BD-D9D0-421F-8787-A0C764BED735")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgDopplerSignalSmooth {
         
         [System.Runtime.InteropServices.DispId(1)]
@@ -109,7 +109,7 @@ namespace Usgfw2Lib {
     
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("7BAAC412-6FF0-42C0-85A0-9D679E91FF6B")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgDopplerSpectralAvg {
         
         [System.Runtime.InteropServices.DispId(1)]
@@ -134,7 +134,7 @@ namespace Usgfw2Lib {
     
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("3373936B-1232-4E94-9BA9-4565D736635D")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgDopplerSteerAngle {
         
         [System.Runtime.InteropServices.DispId(1)]
@@ -159,7 +159,7 @@ namespace Usgfw2Lib {
     
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("6A62BE4A-23C3-4262-B1C6-C20933615E90")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgDopplerWallFilter {
         
         [System.Runtime.InteropServices.DispId(1)]
@@ -211,7 +211,7 @@ namespace Usgfw2Lib {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("7D485326-1EAD-43C7-BC9A-C57CF251D4D3")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgDopplerWindow {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -269,7 +269,7 @@ namespace Usgfw2Lib {
     
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("B3194B41-4E87-4787-8E79-25633A7596D9")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgDynamicRange {
         
         [System.Runtime.InteropServices.DispId(1)]
@@ -297,7 +297,7 @@ namespace Usgfw2Lib {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("4CF81935-DCB3-4C19-9DC9-765306A4714F")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgFileStorage {
         
         /// <summary>
@@ -365,7 +365,7 @@ namespace Usgfw2Lib {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("53502AB7-C0FB-4B31-A4EB-23C092D6D13A")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgFocus {
         
         [System.Runtime.InteropServices.DispId(1)]
@@ -435,7 +435,7 @@ namespace Usgfw2Lib {
     
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("3FD666AF-C2B5-4A5D-AFCA-30EDE03427E2")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgFrameAvg {
         
         [System.Runtime.InteropServices.DispId(1)]
@@ -464,7 +464,7 @@ namespace Usgfw2Lib {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("525055A7-B4AD-4A89-85E8-8FCCF51F9D38")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgFrameROI {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -522,7 +522,7 @@ namespace Usgfw2Lib {
     
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("FEE98E9F-4579-466F-A002-2F4DDB403EA0")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgFrameRejection {
         
         [System.Runtime.InteropServices.DispId(1)]
@@ -547,7 +547,7 @@ namespace Usgfw2Lib {
     
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("A18F0D3F-DD69-4BDE-8F26-4F54D67B57D0")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgGain {
         
         [System.Runtime.InteropServices.DispId(1)]
@@ -572,7 +572,7 @@ namespace Usgfw2Lib {
     
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("90C02711-657D-436C-B865-DA76E7B5EA76")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgImageEnhancement {
         
         [System.Runtime.InteropServices.DispId(1)]
@@ -615,7 +615,7 @@ namespace Usgfw2Lib {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("B6DF529C-1051-468C-AFDF-5A46CAD8D23B")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgMixerControl {
     }
     
@@ -625,7 +625,7 @@ namespace Usgfw2Lib {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("9C73D1E3-B9CF-4054-ACB2-82D6F56A2D86")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgScanMode {
     }
     
@@ -634,7 +634,7 @@ namespace Usgfw2Lib {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("EA666EB3-D6A7-4AD3-A35C-FA252B919456")]
-    [System.Runtime.InteropServices.TypeLibType((short)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     public interface IUsgValues {
         
         [System.Runtime.InteropServices.DispId(1)]
