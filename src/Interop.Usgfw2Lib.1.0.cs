@@ -123,8 +123,8 @@ namespace Usgfw2Lib
     public interface IUsgDepth
     {
         /// <summary>
-        /// Declaring the setter before the getter changes nothing for COM; the DispId alone decides
-        /// the binding.
+        /// The setter is declared before the getter. The accessors take their vtable slots in
+        /// declared order, so that order must stay; the DispId decides only late-bound calls.
         /// </summary>
         [DispId(1)]
         int Current { [DispId(1), MethodImpl(MethodImplOptions.InternalCall)] set; [DispId(1), MethodImpl(MethodImplOptions.InternalCall)] get; }
